@@ -519,8 +519,8 @@ namespace FKan
         }
 
         /// <summary>
-        /// Logs one line per Created, Changed or Deleted event in the form
-        /// "[File][Cre]C:\dir\a.txt". Because SynchronizingObject is the form, this runs on the UI
+        /// Logs one line per Created, Changed or Deleted event whose Target box is checked, in the
+        /// form "[File][Cre]C:\dir\a.txt". Because SynchronizingObject is the form, this runs on the UI
         /// thread and may touch tbLog directly.
         /// </summary>
         private void fswKan_Changed(object source, System.IO.FileSystemEventArgs e)
@@ -529,30 +529,44 @@ namespace FKan
             // ディレクトリかファイルか
             //-----------------------
             String strDir = "[File]";
+            Boolean blnDir = false;
             // The kind is taken from what is at the path when the handler runs, not when the event
             // occurred.
             if (System.IO.Directory.Exists(e.FullPath))
             {
                 strDir = "[Dir ]";
+                blnDir = true;
             }
 
             //-----------------------
             // イベントの種別
             //-----------------------
             String strEvType = "";
+            Boolean blnTarget = true;
             // Any other ChangeType leaves the type tag empty. The line still gets the kind tag and
             // the path.
             switch (e.ChangeType)
             {
                 case System.IO.WatcherChangeTypes.Changed:
                     strEvType = "[Upd]";
+                    blnTarget = blnDir ? this.cbCheckDir_U.Checked : this.cbCheckFile_U.Checked;
                     break;
                 case System.IO.WatcherChangeTypes.Created:
                     strEvType = "[Cre]";
+                    blnTarget = blnDir ? this.cbCheckDir_C.Checked : this.cbCheckFile_C.Checked;
                     break;
                 case System.IO.WatcherChangeTypes.Deleted:
                     strEvType = "[Del]";
+                    blnTarget = blnDir ? this.cbCheckDir_D.Checked : this.cbCheckFile_D.Checked;
                     break;
+            }
+
+            //-----------------------
+            // Target で選ばれていないイベントは記録しない
+            //-----------------------
+            if (!blnTarget)
+            {
+                return;
             }
 
             //-----------------------
@@ -569,7 +583,8 @@ namespace FKan
         }
 
         /// <summary>
-        /// Logs renames with the "[Ren]" tag. This handler does not scroll or move focus.
+        /// Logs renames whose Target box is checked with the "[Ren]" tag. This handler does not
+        /// scroll or move focus.
         /// </summary>
         private void fswKan_Renamed(object source, System.IO.RenamedEventArgs e)
         {
@@ -577,9 +592,19 @@ namespace FKan
             // ディレクトリかファイルか
             //-----------------------
             String strDir = "[File]";
+            Boolean blnTarget = this.cbCheckFile_R.Checked;
             if (System.IO.Directory.Exists(e.FullPath))
             {
                 strDir = "[Dir ]";
+                blnTarget = this.cbCheckDir_R.Checked;
+            }
+
+            //-----------------------
+            // Target で選ばれていないイベントは記録しない
+            //-----------------------
+            if (!blnTarget)
+            {
+                return;
             }
 
             TextBox tbl = this.tbLog;
@@ -587,8 +612,9 @@ namespace FKan
         }
 
         /// <summary>
-        /// The watcher reads these settings only in btnStart_Click. They are disabled while
-        /// watching so the screen matches what is being watched.
+        /// The watcher reads the folder and Check Sub Directories only in btnStart_Click, and the
+        /// handlers read the Target boxes for each event. They are disabled while watching so the
+        /// screen matches what is being watched.
         /// </summary>
         private void setCtrlsEnable(Boolean enable)
         {

@@ -150,6 +150,24 @@ namespace FKan.Tests
         }
 
         [Fact]
+        public void TargetBoxesChooseWhatIsLogged()
+        {
+            String sub = Directory.CreateDirectory(Path.Combine(this.dir, "sub")).FullName;
+            this.Find<CheckBox>("cbCheckFile_C").Checked = false;
+            this.Find<CheckBox>("cbCheckDir_R").Checked = false;
+            this.ClickStart();
+
+            String file = Path.Combine(this.dir, "a.txt");
+            File.WriteAllText(file, "x");
+            Assert.True(this.WaitForLine("[File][Upd]" + file), this.Log);
+            Directory.Move(sub, sub + "2");
+            Directory.Move(file, file + "2");
+            Assert.True(this.WaitForLine("[File][Ren]" + file + "2"), this.Log);
+            Assert.False(this.WaitForLine("[File][Cre]" + file, 1000), this.Log);
+            Assert.False(this.WaitForLine("[Dir ][Ren]" + sub + "2", 1000), this.Log);
+        }
+
+        [Fact]
         public void ClearEmptiesTheLog()
         {
             this.Find<TextBox>("tbLog").Text = "[File][Cre]x\r\n";
