@@ -520,8 +520,8 @@ namespace FKan
 
         /// <summary>
         /// Logs one line per Created, Changed or Deleted event whose Target box is checked, in the
-        /// form "[File][Cre]C:\dir\a.txt". Because SynchronizingObject is the form, this runs on the UI
-        /// thread and may touch tbLog directly.
+        /// form "[File][Cre]C:\dir\a.txt". Because SynchronizingObject is the form, this runs on
+        /// the UI thread and may touch tbLog directly.
         /// </summary>
         private void fswKan_Changed(object source, System.IO.FileSystemEventArgs e)
         {

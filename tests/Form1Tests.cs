@@ -4,7 +4,6 @@ using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using FKan;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
