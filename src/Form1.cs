@@ -473,8 +473,7 @@ namespace FKan
             this.fswKan.NotifyFilter
                 = System.IO.NotifyFilters.FileName
                 | System.IO.NotifyFilters.DirectoryName
-                | System.IO.NotifyFilters.LastWrite
-                | System.IO.NotifyFilters.LastAccess;
+                | System.IO.NotifyFilters.LastWrite;
 
             //------------------
             // フィルタ設定
