@@ -571,10 +571,9 @@ namespace FKan
             //-----------------------
             // ログ
             //-----------------------
-            TextBox tbl = this.tbLog;
             // Each append replaces the whole Text, so the cost grows with the log until Clear
             // empties it.
-            tbl.Text += strDir + strEvType + e.FullPath + "\r\n";
+            this.tbLog.Text += strDir + strEvType + e.FullPath + "\r\n";
             // Moves the caret to the end so the scroll below shows the newest line.
             this.tbLog.SelectionStart = this.tbLog.Text.Length;
             this.tbLog.Focus();     //CARETを見えるようにする
@@ -606,8 +605,7 @@ namespace FKan
                 return;
             }
 
-            TextBox tbl = this.tbLog;
-            tbl.Text += (strDir + "[Ren]" + e.FullPath + "\r\n");
+            this.tbLog.Text += strDir + "[Ren]" + e.FullPath + "\r\n";
         }
 
         /// <summary>
